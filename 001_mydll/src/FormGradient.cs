@@ -213,7 +213,7 @@ namespace mydll
             // when the taskbar is at the bottom; adding 10 lifts the logo clear of that strip.
             int nHeight = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Bottom - System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Bottom;
             nHeight += 10;
-            var oBmpAz = Properties.Resources.logo100;
+            var oBmpAz = Gesconweb.Properties.Resources.logo100;
             int nSX = oBmpAz.Width;
             int nOrizzPos = CtlMdi.Width - nSX;
             // Only half the logo's height is taken away, so the logo's lower half can reach past

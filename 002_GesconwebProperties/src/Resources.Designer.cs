@@ -96,6 +96,13 @@ namespace Gesconweb.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap logo100 {
+            get {
+                object obj = ResourceManager.GetObject("logo100", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static System.Drawing.Bitmap logogesconweb {
             get {
                 object obj = ResourceManager.GetObject("logogesconweb", resourceCulture);
