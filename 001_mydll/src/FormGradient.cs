@@ -176,6 +176,7 @@ namespace mydll
                 var oLinearBrushText = new LinearGradientBrush(oRectangle, Color.Yellow, Color.Transparent, LinearGradientMode.Vertical);
                 oLinearBrushText.InterpolationColors = cbVerde;
                 e.Graphics.DrawString(Testo1, oFontArialBig, oLinearBrushText, oRectangle, sf);
+                oLinearBrushText.Dispose();
             }
             var oFontArial = new Font("Arial", 24, FontStyle.Bold);
             var oSolidBrushText = new SolidBrush(Color.FromArgb(255, 255, 200));
@@ -227,6 +228,8 @@ namespace mydll
             oFontArial.Dispose();
             oSolidBrushText.Dispose();
             oSolidBrushOmbra.Dispose();
+            oBmpAz.Dispose();
+            sf.Dispose();
             //---Draw_CopyRight
             Draw_CopyRight(e);
             //
@@ -266,6 +269,7 @@ namespace mydll
                 o.Alignment = StringAlignment.Far;
                 o.LineAlignment = StringAlignment.Center;
                 e.Graphics.DrawString(cText, oFont, oSolidBrushGreen, oRect, o);
+                o.Dispose();
             }
             oFont.Dispose();
             oSolidBrushGreen.Dispose();
