@@ -124,7 +124,7 @@ namespace mydll
             return;
         }
         //********************************************************************************
-        private void Main_ShellPaint(Object o, PaintEventArgs e)
+        private void Main_ShellPaint(Object sender, PaintEventArgs e)
         {
             // -----------------------------------
             // STAMPO FUNDO
@@ -140,24 +140,24 @@ namespace mydll
             e.Graphics.FillRectangle(oLinearBrush, CtlMdi.ClientRectangle);
             // The blend fades from light blue at both ends to pure yellow at 0.4, so the title's
             // brightest band sits a little above its middle.
-            var cbVerde = new ColorBlend(7);
-            cbVerde.Colors[0] = Color.FromArgb(50, 200, 255);
-            cbVerde.Colors[1] = Color.FromArgb(255, 255, 150);
-            cbVerde.Colors[2] = Color.FromArgb(255, 255, 100);
-            cbVerde.Colors[3] = Color.FromArgb(255, 255, 0);
-            cbVerde.Colors[4] = Color.FromArgb(255, 255, 100);
-            cbVerde.Colors[5] = Color.FromArgb(255, 255, 150);
-            cbVerde.Colors[6] = Color.FromArgb(50, 200, 255);
-            cbVerde.Positions[0] = (float)0.0;
-            cbVerde.Positions[1] = (float)0.2;
-            cbVerde.Positions[2] = (float)0.3;
-            cbVerde.Positions[3] = (float)0.4;
-            cbVerde.Positions[4] = (float)0.5;
-            cbVerde.Positions[5] = (float)0.6;
-            cbVerde.Positions[6] = (float)1.0;
+            var cbTesto1 = new ColorBlend(7);
+            cbTesto1.Colors[0] = Color.FromArgb(50, 200, 255);
+            cbTesto1.Colors[1] = Color.FromArgb(255, 255, 150);
+            cbTesto1.Colors[2] = Color.FromArgb(255, 255, 100);
+            cbTesto1.Colors[3] = Color.FromArgb(255, 255, 0);
+            cbTesto1.Colors[4] = Color.FromArgb(255, 255, 100);
+            cbTesto1.Colors[5] = Color.FromArgb(255, 255, 150);
+            cbTesto1.Colors[6] = Color.FromArgb(50, 200, 255);
+            cbTesto1.Positions[0] = (float)0.0;
+            cbTesto1.Positions[1] = (float)0.2;
+            cbTesto1.Positions[2] = (float)0.3;
+            cbTesto1.Positions[3] = (float)0.4;
+            cbTesto1.Positions[4] = (float)0.5;
+            cbTesto1.Positions[5] = (float)0.6;
+            cbTesto1.Positions[6] = (float)1.0;
             //
-            var oFontArialBig = new Font("Roman", 60, FontStyle.Bold, GraphicsUnit.Point, 0);
-            oSize = e.Graphics.MeasureString(Testo1, oFontArialBig);
+            var oFontRomanBig = new Font("Roman", 60, FontStyle.Bold, GraphicsUnit.Point, 0);
+            oSize = e.Graphics.MeasureString(Testo1, oFontRomanBig);
             float nX;
 
             // nY keeps its value for Testo2 when there is no picture, so the subtitle then follows
@@ -174,8 +174,8 @@ namespace mydll
                 nY = (CtlMdi.Height / 2) - (_oImage != null ? _oImage.Height / 2 : 0) - 120;
                 RectangleF oRectangle = new RectangleF(new PointF(nX, nY), oSize);
                 var oLinearBrushText = new LinearGradientBrush(oRectangle, Color.Yellow, Color.Transparent, LinearGradientMode.Vertical);
-                oLinearBrushText.InterpolationColors = cbVerde;
-                e.Graphics.DrawString(Testo1, oFontArialBig, oLinearBrushText, oRectangle, sf);
+                oLinearBrushText.InterpolationColors = cbTesto1;
+                e.Graphics.DrawString(Testo1, oFontRomanBig, oLinearBrushText, oRectangle, sf);
                 oLinearBrushText.Dispose();
             }
             var oFontArial = new Font("Arial", 24, FontStyle.Bold);
@@ -224,7 +224,7 @@ namespace mydll
             e.Graphics.DrawImage(oBmpAz, (int)nOrizzPos, (int)nVertPos);
             //---
             oLinearBrush.Dispose();
-            oFontArialBig.Dispose();
+            oFontRomanBig.Dispose();
             oFontArial.Dispose();
             oSolidBrushText.Dispose();
             oSolidBrushOmbra.Dispose();
@@ -243,7 +243,7 @@ namespace mydll
             string cText;
             SizeF oSizeText;
             var oFont = new Font("Arial", 10, FontStyle.Regular);
-            var oSolidBrushGreen = new SolidBrush(Color.FromArgb(0, 0, 255));
+            var oSolidBrushBlue = new SolidBrush(Color.FromArgb(0, 0, 255));
             if (CopyRight1 != "")
             {
                 cText = _CopyRight1;
@@ -253,7 +253,7 @@ namespace mydll
                 oRect.Y = oRect.Bottom - (oSizeText.Height + 5);
                 oRect.Height = oSizeText.Height;
                 oRect.Width = oSizeText.Width + 5;
-                e.Graphics.DrawString(cText, oFont, oSolidBrushGreen, oRect);
+                e.Graphics.DrawString(cText, oFont, oSolidBrushBlue, oRect);
             }
             if (CopyRight2 != "")
             {
@@ -265,14 +265,14 @@ namespace mydll
                 oRect.Y = oRect.Bottom - (oSizeText.Height + 5);
                 oRect.Height = oSizeText.Height;
                 oRect.Width = oSizeText.Width + 5;
-                var o = new StringFormat();
-                o.Alignment = StringAlignment.Far;
-                o.LineAlignment = StringAlignment.Center;
-                e.Graphics.DrawString(cText, oFont, oSolidBrushGreen, oRect, o);
-                o.Dispose();
+                var sfCopyRight2 = new StringFormat();
+                sfCopyRight2.Alignment = StringAlignment.Far;
+                sfCopyRight2.LineAlignment = StringAlignment.Center;
+                e.Graphics.DrawString(cText, oFont, oSolidBrushBlue, oRect, sfCopyRight2);
+                sfCopyRight2.Dispose();
             }
             oFont.Dispose();
-            oSolidBrushGreen.Dispose();
+            oSolidBrushBlue.Dispose();
             return;
         }
     }
