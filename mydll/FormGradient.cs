@@ -31,7 +31,7 @@ namespace mydll
             _GradientColorStop = Color.FromArgb(180, 255, 255);
             // The year range runs from the previous year to the current year, taken when the form
             // is created, for example 2023 - 2024.
-            _CopyRight1 = "Copyright © Brightfield Software " + ((DateTime.Now.Year) - 1).ToString() + " - " + (DateTime.Now.Year).ToString() + "" + '\r' + '\n' + "Tutti i diritti sono riservati";
+            _CopyRight1 = "Copyright © Brightfield Software " + (DateTime.Now.Year - 1).ToString() + " - " + DateTime.Now.Year.ToString() + "\r\n" + "Tutti i diritti sono riservati";
             _CopyRight2 = "Versione per Windows 7 / 8 / 8.1 / 10";
             _oImage = null;
             nCorrezione = 0;
@@ -208,7 +208,7 @@ namespace mydll
                 int nLargImg = _oImage.Width;
                 int nTop = (CtlMdi.Height / 2) - (_oImage.Height / 2) - 15;
                 int nLeft = (nLargArea / 2) - (nLargImg / 2);
-                e.Graphics.DrawImage(_oImage, (int)nLeft, (int)nTop);
+                e.Graphics.DrawImage(_oImage, nLeft, nTop);
             }
             // The gap between the screen bottom and the working-area bottom is the taskbar height
             // when the taskbar is at the bottom; adding 10 lifts the logo clear of that strip.
@@ -221,7 +221,7 @@ namespace mydll
             // the bottom by up to that gap.
             int nVertPos = (CtlMdi.Height) - (oBmpAz.Height / 2 + nHeight);
             oBmpAz.MakeTransparent(Color.White);
-            e.Graphics.DrawImage(oBmpAz, (int)nOrizzPos, (int)nVertPos);
+            e.Graphics.DrawImage(oBmpAz, nOrizzPos, nVertPos);
             //---
             oLinearBrush.Dispose();
             oFontRomanBig.Dispose();
